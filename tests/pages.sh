@@ -28,6 +28,10 @@ check() {
 
 check "help index shows form1 and the video help link" PopupIndex.aspx 'id="form1"' 'href="HelpExample/videos/video_viewer.aspx"'
 
+# The video viewer looks vp up in videos/filenames.xml.
+check "video viewer: a known page shows its video" "HelpExample/videos/video_viewer.aspx?vp=Login.aspx" "brmtool login.flv"
+check "video viewer: no vp gives an empty literal" HelpExample/videos/video_viewer.aspx 'id="form1"' '!.flv'
+check "video viewer: a quoted vp gives an empty literal" "HelpExample/videos/video_viewer.aspx?vp=O%27Brien.aspx" 'id="form1"' '!.flv'
 
 ((failed == 0)) || cat "$log"
 echo "$passed passed, $failed failed"
