@@ -24,8 +24,7 @@ namespace ValueManager.HelpPortal.videos
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            string virtualFileName = this.getVideoFileName(this.VirtualPathFile);
-            litVirtualPathFile.Text = virtualFileName;
+            litVirtualPathFile.Text = this.getVideoFileName(this.VirtualPathFile);
         }
 
 
