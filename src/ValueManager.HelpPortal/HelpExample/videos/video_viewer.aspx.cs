@@ -58,8 +58,6 @@ namespace ValueManager.HelpPortal.videos
 
         private string getVideoFileName2(string codeName)
         {
-            string fileName;
-
             Dictionary<string, string> data = new Dictionary<string, string>();
 
             data.Add("Login.aspx", "brmtool login.flv");
@@ -131,9 +129,7 @@ namespace ValueManager.HelpPortal.videos
             data.Add("Parameters/ParameterGeneralThresholds.aspx", "brmtool gen thresholds.flv");
             data.Add("Parameters/ParameterInitiativesStatus.aspx", "brmtool init parameters.flv");
 
-            fileName = data[codeName];
-
-            return fileName;
+            return data[codeName];
         }
     }
 }
